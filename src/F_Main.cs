@@ -41,7 +41,7 @@ namespace Norbeto {
 						TB_Key.Text = OFD_Key.FileName;
 						// The target is filled only when empty, so a path chosen earlier is kept.
 						if (TB_Target.Text == "") {
-							TB_Target.Text = OFD_Key.FileName.Remove(OFD_Key.FileName.LastIndexOf('\\')) + "\\Электронная подпись.reg";
+							TB_Target.Text = path + "Электронная подпись.reg";
 						}
 					}
 				}

@@ -42,10 +42,9 @@ namespace Norbeto
         /// <param name="headerFile">Файл заголовка ключа (с именем "<c>header.key</c>")</param>
         public RegKey(FileInfo headerFile)
 		{
-			// Everything up to and including the last backslash is kept, so file names can be
-			// appended directly; a path with no backslash makes LastIndexOf return -1 and
-			// Substring throw.
-			directory = headerFile.FullName.Substring(0, headerFile.FullName.LastIndexOf("\\")) + "\\";
+			// The folder is cut at the last directory separator and a backslash is appended, so
+			// file names can be appended directly.
+			directory = headerFile.FullName.Substring(0, headerFile.FullName.LastIndexOf(Path.DirectorySeparatorChar)) + "\\";
 			// A folder missing any required file aborts construction before anything is read, so
 			// callers must catch OperationCanceledException.
 			if (!IsKeysetValid()) throw new OperationCanceledException();
