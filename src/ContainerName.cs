@@ -64,14 +64,16 @@ namespace Norbeto
         {
             // Any result other than OK, including closing the window, throws
             // OperationCanceledException instead of returning a null name.
-            var window = new ContainerName(previous);
-            if(window.ShowDialog() == DialogResult.OK)
+            using (var window = new ContainerName(previous))
             {
-                return window.name;
-            }
-            else
-            {
-                throw new OperationCanceledException("Операция отменена.");
+                if(window.ShowDialog() == DialogResult.OK)
+                {
+                    return window.name;
+                }
+                else
+                {
+                    throw new OperationCanceledException("Операция отменена.");
+                }
             }
         } 
 

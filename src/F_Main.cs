@@ -28,16 +28,17 @@ namespace Norbeto {
 			if (res == DialogResult.OK) {
 				// A .reg pick always overwrites the target with "<name>_modified.reg", so
 				// C:\a\cert.reg gives C:\a\cert_modified.reg.
-				if (OFD_Key.SafeFileName.EndsWith(".reg")) {
+				if (OFD_Key.SafeFileName.EndsWith(".reg", StringComparison.OrdinalIgnoreCase)) {
 					modifyRegMode = true;
 					TB_Key.Text = OFD_Key.FileName;
-					TB_Target.Text = OFD_Key.FileName.Replace(".reg", "_modified.reg");
+					TB_Target.Text = OFD_Key.FileName.Remove(OFD_Key.FileName.Length - 4) + "_modified.reg";
 				} else {
-					modifyRegMode = false;
 					// Cutting off the file name keeps the folder with its trailing backslash, so
-					// C:\k\header.key gives C:\k\. An invalid folder leaves both boxes unchanged.
+					// C:\k\header.key gives C:\k\. An invalid folder leaves the mode and both boxes
+					// unchanged.
 					path = OFD_Key.FileName.Remove(OFD_Key.FileName.Length - OFD_Key.SafeFileName.Length);
 					if (RegKey.IsKeysetValid(path)) {
+						modifyRegMode = false;
 						TB_Key.Text = OFD_Key.FileName;
 						// The target is filled only when empty, so a path chosen earlier is kept.
 						if (TB_Target.Text == "") {
@@ -86,7 +87,7 @@ namespace Norbeto {
 							"Во избежание потери данных обработка таких данных отключена.");
 					if(radioPrepare.Checked) {
 						log.Message(string.Format("Файл модицифирован. Запись данных в {0}...", TB_Target.Text));
-						File.WriteAllLines(TB_Target.Text, keyset.GetDataLines());
+						File.WriteAllLines(TB_Target.Text, keyset.GetDataLines(), System.Text.Encoding.GetEncoding("UCS-2"));
 						log.Message("Файл успешно создан.");
 					} else {
 						ImportDataToRegistry(keyset);

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 using Norbeto;
 using Xunit;
 
@@ -14,16 +16,22 @@ public class ConversionTests
 
 	private static readonly string userKeys = "[HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Crypto Pro\\Settings\\Users\\S-1-22-1-" + getuid() + "\\Keys\\";
 	private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+	private readonly F_Main form;
 
 	public ConversionTests()
 	{
-		new F_Main();
+		form = new F_Main();
 		Directory.CreateDirectory(folder);
 	}
 
 	private static byte[] NameKey(string name)
 	{
-		return new byte[] { 4, 3, 2, 1 }.Concat(Encoding.ASCII.GetBytes(name)).ToArray();
+		return new byte[] { 4, 3, 2, 1 }.Concat(Encoding.Default.GetBytes(name)).ToArray();
+	}
+
+	private object Field(string name)
+	{
+		return typeof(F_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 	}
 
 	private string WriteKeyFolder(params string[] leftOut)
@@ -85,11 +93,15 @@ public class ConversionTests
 	[Fact]
 	public void RewritesRegFileForThisUser()
 	{
-		RegKeyFile keyset = new RegKeyFile(new FileInfo(WriteRegFile("first", "second")));
-		Assert.False(keyset.AreConflictingNamesPresent());
-		List<string> lines = keyset.GetDataLines();
+		string target = Path.Combine(folder, "cert_modified.reg");
+		((TextBox)Field("TB_Key")).Text = WriteRegFile("первый", "второй");
+		((TextBox)Field("TB_Target")).Text = target;
+		((RadioButton)Field("radioPrepare")).Checked = true;
+		typeof(F_Main).GetField("modifyRegMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+		typeof(F_Main).GetMethod("BT_Convert_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		List<string> lines = File.ReadAllLines(target, Encoding.Unicode).ToList();
 
-		foreach (string name in new[] { "first", "second" })
+		foreach (string name in new[] { "первый", "второй" })
 		{
 			int keyLine = lines.IndexOf(userKeys + name + "]");
 			Assert.True(keyLine > 0);
