@@ -17,6 +17,7 @@ public class ConversionTests
 	private static readonly string userKeys = "[HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Crypto Pro\\Settings\\Users\\S-1-22-1-" + getuid() + "\\Keys\\";
 	private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 	private readonly F_Main form;
+	private const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 
 	public ConversionTests()
 	{
@@ -31,7 +32,7 @@ public class ConversionTests
 
 	private object Field(string name)
 	{
-		return typeof(F_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		return typeof(F_Main).GetField(name, hidden).GetValue(form);
 	}
 
 	private string WriteKeyFolder(params string[] leftOut)
@@ -97,8 +98,8 @@ public class ConversionTests
 		((TextBox)Field("TB_Key")).Text = WriteRegFile("первый", "второй");
 		((TextBox)Field("TB_Target")).Text = target;
 		((RadioButton)Field("radioPrepare")).Checked = true;
-		typeof(F_Main).GetField("modifyRegMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
-		typeof(F_Main).GetMethod("BT_Convert_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		typeof(F_Main).GetField("modifyRegMode", hidden).SetValue(form, true);
+		typeof(F_Main).GetMethod("BT_Convert_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
 		List<string> lines = File.ReadAllLines(target, Encoding.Unicode).ToList();
 
 		foreach (string name in new[] { "первый", "второй" })
