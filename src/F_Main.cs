@@ -24,8 +24,7 @@ namespace Norbeto {
 		}
 
 		private void BT_Key_Browse_Click(object sender, EventArgs e) {
-			var res = OFD_Key.ShowDialog();
-			if (res == DialogResult.OK) {
+			if (OFD_Key.ShowDialog() == DialogResult.OK) {
 				// A .reg pick always overwrites the target with "<name>_modified.reg", so
 				// C:\a\cert.reg gives C:\a\cert_modified.reg.
 				if (OFD_Key.SafeFileName.EndsWith(".reg", StringComparison.OrdinalIgnoreCase)) {
@@ -50,8 +49,7 @@ namespace Norbeto {
 		}
 
 		private void BT_Target_Browse_Click(object sender, EventArgs e) {
-			DialogResult res = SFD_Target.ShowDialog();
-			if (res == DialogResult.OK) {
+			if (SFD_Target.ShowDialog() == DialogResult.OK) {
 				TB_Target.Text = SFD_Target.FileName;
 			}
 		}
@@ -97,7 +95,7 @@ namespace Norbeto {
 					result.AddKey(new RegKey(new FileInfo(TB_Key.Text)));
 					if(radioPrepare.Checked) {
 						log.Message("Запись данных в файл " + TB_Target.Text + "...");
-						File.WriteAllLines(TB_Target.Text, result.GetDataLines().ToArray(), System.Text.Encoding.GetEncoding("UCS-2"));
+						File.WriteAllLines(TB_Target.Text, result.GetDataLines(), System.Text.Encoding.GetEncoding("UCS-2"));
 					} else {
 						ImportDataToRegistry(result);
 					}
@@ -107,8 +105,8 @@ namespace Norbeto {
 				if(CB_OpenFolder.Checked && radioPrepare.Checked) {
 					try {
 						System.Diagnostics.Process.Start("explorer.exe", "/select," + TB_Target.Text);
-					} catch(Exception e2) {
-						log.Message("Не удалось открыть папку с файлом: " + e2.Message);
+					} catch(Exception ex) {
+						log.Message("Не удалось открыть папку с файлом: " + ex.Message);
 					}
 				}
 				log.Message("Операция завершена!");
@@ -121,17 +119,17 @@ namespace Norbeto {
 			} catch(OperationCanceledException) {
 				log.Message("Операция отменена.");
 				log.AddDivider();
-			} catch(IOException e3) {
-				log.Message("Ошибка чтения/записи файла: " + e3.Message);
-				log.Message(e3.StackTrace);
-			} catch(UnauthorizedAccessException e4) {
-				log.Message("Недостаточно прав для выполнения операции: " + e4.Message);
-			} catch(ArgumentException e5) {
-				log.Message("Некорректный аргумент метода: " + e5.Message);
-				log.Message(e5.StackTrace);
-			} catch(Exception e6) {
-				log.Message("Ошибка: " + e6.Message);
-				log.Message(e6.StackTrace);
+			} catch(IOException ex) {
+				log.Message("Ошибка чтения/записи файла: " + ex.Message);
+				log.Message(ex.StackTrace);
+			} catch(UnauthorizedAccessException ex) {
+				log.Message("Недостаточно прав для выполнения операции: " + ex.Message);
+			} catch(ArgumentException ex) {
+				log.Message("Некорректный аргумент метода: " + ex.Message);
+				log.Message(ex.StackTrace);
+			} catch(Exception ex) {
+				log.Message("Ошибка: " + ex.Message);
+				log.Message(ex.StackTrace);
 			}
 		}
 
@@ -143,7 +141,7 @@ namespace Norbeto {
 				File.Delete(tempFile);
 
 			log.Message("Создание временного файла ключей реестра...");
-			File.WriteAllLines(tempFile, keyset.GetDataLines().ToArray(), System.Text.Encoding.GetEncoding("UCS-2"));
+			File.WriteAllLines(tempFile, keyset.GetDataLines(), System.Text.Encoding.GetEncoding("UCS-2"));
 			File.SetAttributes(tempFile, FileAttributes.Hidden | FileAttributes.Temporary);
 			log.Message("Импорт электронной подписи в реестр...");
 			try {

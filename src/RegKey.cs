@@ -48,7 +48,7 @@ namespace Norbeto
 			// A folder missing any required file aborts construction before anything is read, so
 			// callers must catch OperationCanceledException.
 			if (!IsKeysetValid()) throw new OperationCanceledException();
-			for (int i = 0; i < RegKey.keyFiles.Length; i++)
+			for (int i = 0; i < keyFiles.Length; i++)
 			{
 				// name.key is the only optional file; when absent, containerName stays empty and a
 				// name is chosen later in ToRegFileLines.
@@ -98,8 +98,7 @@ namespace Norbeto
 				}
 				// Any non-hex character left in raw makes Convert.ToByte throw; an odd length
 				// makes the last Substring throw.
-				byte[] arr = HexToBytes(raw);
-				rawData.Add(kv.Key, arr);
+				rawData.Add(kv.Key, HexToBytes(raw));
 			}
 			if (rawData.ContainsKey("name.key"))
 				containerName = Encoding.Default.GetString(rawData["name.key"], 4, rawData["name.key"].Length - 4);
@@ -121,7 +120,7 @@ namespace Norbeto
         {
             // Length - 1 leaves out the last entry, name.key, so only the five other files are
             // required.
-            for (int i = 0; i < RegKey.keyFiles.Length - 1; i++)
+            for (int i = 0; i < keyFiles.Length - 1; i++)
             {
                 if (!File.Exists(dir.TrimEnd('\\') + "\\" + keyFiles[i]))
                 {
@@ -221,7 +220,7 @@ namespace Norbeto
         /// <summary>
         /// Массив имен файлов ключей
         /// </summary>
-		public static readonly string[] keyFiles = new string[6]
+		public static readonly string[] keyFiles = new string[]
 		{
 			"header.key",
 			"masks.key",
